@@ -63,7 +63,7 @@ namespace AccountSetup
             if (!checkBox_Install32.Checked && !checkBox_Install64.Checked &&
                     !checkBox_RunFullSetup.Checked)
             {
-                MessageBox.Show("Please choose an option to continue.'", "Error");
+                MessageBox.Show("Please choose an option to continue.", "Error");
                 return;
             }
 
@@ -131,7 +131,7 @@ namespace AccountSetup
             }
         }
 
-        private void DownloadURL(DownloadList downloadList)
+        internal static void DownloadURL(DownloadList downloadList)
         {
             // A null list means there is nothing to fetch, so no dialog is shown.
             if (downloadList == null)
