@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -6,7 +7,7 @@ using Xunit;
 
 namespace AccountSetup.Tests
 {
-    public class DownloaderTests
+    public class DownloaderTests : IDisposable
     {
         private readonly byte[] body = Enumerable.Range(0, 5000).Select(i => (byte)i).ToArray();
         private readonly string path = Path.GetTempFileName();
@@ -20,6 +21,11 @@ namespace AccountSetup.Tests
             downloader.UpdateProgressEventHandle = (bytesRead, totalBytes, percent) => progress.Add(new[] { bytesRead, totalBytes, percent });
             downloader.ErrorMessageEventHandle = errors.Add;
             return downloader;
+        }
+
+        public void Dispose()
+        {
+            File.Delete(path);
         }
 
         [Fact]

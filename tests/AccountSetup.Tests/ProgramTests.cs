@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using Xunit;
 
@@ -17,19 +18,19 @@ namespace AccountSetup.Tests
         public void UpdateBothEditionsRunsRuntimeThen32Then64()
         {
             TestHost.SetRegistry(true, true, null);
-            TestHost.InstallerLog();
+            TestHost.TakeInstallerLog();
             using (TestHost.ServeInstallers())
             {
                 TestHost.RunProgram(chooser => Click(chooser, "button_ok"));
             }
-            Assert.Equal(new[] { "NDP46-KB3045557-x86-x64-AllOS-ENU.exe", "TelroNexAccounting2_32bit.exe", "TelroNexAccounting2_64bit.exe" }, TestHost.InstallerLog());
+            Assert.Equal(new[] { "NDP46-KB3045557-x86-x64-AllOS-ENU.exe", "TelroNexAccounting2_32bit.exe", "TelroNexAccounting2_64bit.exe" }, TestHost.TakeInstallerLog());
         }
 
         [Fact]
         public void FullSetupInstallsRuntimeThenThisEdition()
         {
             TestHost.SetRegistry(true, true, null);
-            TestHost.InstallerLog();
+            TestHost.TakeInstallerLog();
             using (TestHost.ServeInstallers())
             {
                 TestHost.RunProgram(
@@ -44,7 +45,8 @@ namespace AccountSetup.Tests
                         Click(setup, "button_install");
                     });
             }
-            Assert.Equal(new[] { "NDP46-KB3045557-x86-x64-AllOS-ENU.exe", "TelroNexAccounting2_64bit.exe" }, TestHost.InstallerLog());
+            string edition = Environment.Is64BitOperatingSystem ? "TelroNexAccounting2_64bit.exe" : "TelroNexAccounting2_32bit.exe";
+            Assert.Equal(new[] { "NDP46-KB3045557-x86-x64-AllOS-ENU.exe", edition }, TestHost.TakeInstallerLog());
         }
     }
 }

@@ -105,10 +105,10 @@ namespace AccountSetup.Tests
         }
 
         /// <summary>
-        /// The lines of the stand-in installer's log in the temp folder, where FormDownloading
-        /// saves and runs the installers; empty when none ran.
+        /// Takes the lines of the stand-in installer's log in the temp folder, where FormDownloading
+        /// saves and runs the installers, and empties it; no lines when none ran.
         /// </summary>
-        public static string[] InstallerLog()
+        public static string[] TakeInstallerLog()
         {
             string log = Path.Combine(Path.GetTempPath(), "installer.log");
             string[] lines = File.Exists(log) ? File.ReadAllLines(log) : new string[0];
