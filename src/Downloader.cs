@@ -69,6 +69,11 @@ namespace AccountSetup
                 webRequest.AddRange(startPoint);
                 webRequest.Credentials = CredentialCache.DefaultCredentials;
                 webResponse = (HttpWebResponse)webRequest.GetResponse();
+                // A server that ignores the range sends the whole file, which is then written from the start.
+                if (webResponse.StatusCode != HttpStatusCode.PartialContent)
+                {
+                    startPoint = 0;
+                }
                 // ContentLength counts only the bytes left after the range start, so the offset is
                 // added back to get the full size: resuming at 1000 with 4000 bytes left gives
                 // 5000.
@@ -90,6 +95,11 @@ namespace AccountSetup
                 while ((bytesRead = strResponse.Read(buffer, 0, buffer.Length)) > 0)
                 {
                     strLocal.Write(buffer, 0, bytesRead);
+                    // Without a content length the total is what has arrived so far.
+                    if (webResponse.ContentLength < 0)
+                    {
+                        totalLength = strLocal.Length;
+                    }
                     // Percent uses the local file length, so earlier resumed bytes count: 2500 of
                     // 5000 gives 50.
                     myPercentProgress = Convert.ToInt32(strLocal.Length * 100 / totalLength);
@@ -122,6 +132,9 @@ namespace AccountSetup
             }
             catch (IOException  e)
             {
+                if (myErrorMessageDelegate == null) {
+                    throw e;
+                }
                 myErrorMessageDelegate(e.Message);//无法进行I/O操作
             }
             catch (Exception e) {

@@ -40,11 +40,13 @@ namespace AccountSetup.Tests
             Assert.Equal(body, File.ReadAllBytes(path));
         }
 
-        [Fact]
-        public void ResumeAppendsTheRestAndReportsTheFullSize()
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void ResumeEndsWithTheWholeFileAndReportsTheFullSize(bool serverHonoursRange)
         {
             File.WriteAllBytes(path, body.Take(1000).ToArray());
-            using (new TestServer(new Dictionary<string, byte[]> { { "setup.exe", body } }))
+            using (new TestServer(new Dictionary<string, byte[]> { { "setup.exe", body } }, serverHonoursRange))
             {
                 NewDownloader("setup.exe", 1000).Download();
             }

@@ -129,16 +129,18 @@ namespace AccountSetup.Tests
 
     /// <summary>
     /// A download server on the App.config address that serves files from memory, honouring
-    /// "Range: bytes=N-"; any other path is a 404.
+    /// "Range: bytes=N-" unless told to ignore it; any other path is a 404.
     /// </summary>
     internal sealed class TestServer : IDisposable
     {
         private readonly HttpListener listener = new HttpListener();
         private readonly Dictionary<string, byte[]> files;
+        private readonly bool honourRange;
 
-        public TestServer(Dictionary<string, byte[]> files)
+        public TestServer(Dictionary<string, byte[]> files, bool honourRange = true)
         {
             this.files = files;
+            this.honourRange = honourRange;
             listener.Prefixes.Add(TestHost.Address);
             listener.Start();
             new Thread(Serve) { IsBackground = true }.Start();
@@ -158,7 +160,7 @@ namespace AccountSetup.Tests
                         context.Response.Close();
                         continue;
                     }
-                    string range = context.Request.Headers["Range"];
+                    string range = honourRange ? context.Request.Headers["Range"] : null;
                     int start = range == null ? 0 : int.Parse(range.Substring("bytes=".Length).TrimEnd('-'));
                     context.Response.StatusCode = range == null ? 200 : 206;
                     context.Response.ContentLength64 = body.Length - start;
