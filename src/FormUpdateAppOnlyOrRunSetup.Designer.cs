@@ -37,7 +37,7 @@ namespace AccountSetup
             this.panel_64 = new System.Windows.Forms.Panel();
             this.panel_32 = new System.Windows.Forms.Panel();
             this.button_ok = new System.Windows.Forms.Button();
-            this.label_cancel = new System.Windows.Forms.Button();
+            this.button_cancel = new System.Windows.Forms.Button();
             this.panel_okCancel = new System.Windows.Forms.Panel();
             this.accounting_header = new System.Windows.Forms.PictureBox();
             this.label_Version = new System.Windows.Forms.Label();
@@ -139,19 +139,19 @@ namespace AccountSetup
             this.button_ok.UseVisualStyleBackColor = true;
             this.button_ok.Click += new System.EventHandler(this.button_ok_Click);
             // 
-            // label_cancel
+            // button_cancel
             // 
-            this.label_cancel.Location = new System.Drawing.Point(308, 6);
-            this.label_cancel.Name = "label_cancel";
-            this.label_cancel.Size = new System.Drawing.Size(75, 28);
-            this.label_cancel.TabIndex = 1;
-            this.label_cancel.Text = "Cancel";
-            this.label_cancel.UseVisualStyleBackColor = true;
-            this.label_cancel.Click += new System.EventHandler(this.label_cancel_Click);
+            this.button_cancel.Location = new System.Drawing.Point(308, 6);
+            this.button_cancel.Name = "button_cancel";
+            this.button_cancel.Size = new System.Drawing.Size(75, 28);
+            this.button_cancel.TabIndex = 1;
+            this.button_cancel.Text = "Cancel";
+            this.button_cancel.UseVisualStyleBackColor = true;
+            this.button_cancel.Click += new System.EventHandler(this.button_cancel_Click);
             // 
             // panel_okCancel
             // 
-            this.panel_okCancel.Controls.Add(this.label_cancel);
+            this.panel_okCancel.Controls.Add(this.button_cancel);
             this.panel_okCancel.Controls.Add(this.button_ok);
             this.panel_okCancel.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel_okCancel.Location = new System.Drawing.Point(0, 243);
@@ -261,7 +261,7 @@ namespace AccountSetup
         private System.Windows.Forms.Panel panel_64;
         private System.Windows.Forms.Panel panel_32;
         private System.Windows.Forms.Button button_ok;
-        private System.Windows.Forms.Button label_cancel;
+        private System.Windows.Forms.Button button_cancel;
         private System.Windows.Forms.Panel panel_okCancel;
         private System.Windows.Forms.PictureBox accounting_header;
         private System.Windows.Forms.PictureBox pictureBox2;

@@ -147,7 +147,7 @@ namespace AccountSetup
         }
 
 
-        private void label_cancel_Click(object sender, EventArgs e)
+        private void button_cancel_Click(object sender, EventArgs e)
         {
             if (MessageBox.Show("Do you really want to cancel the installation?", "",
                 MessageBoxButtons.YesNo) == DialogResult.Yes)
