@@ -180,7 +180,7 @@ namespace AccountSetup
             this.label_Version.Size = new System.Drawing.Size(71, 13);
             this.label_Version.TabIndex = 0;
             this.label_Version.Text = "Version 2.0";
-            this.label_Version.DoubleClick += new System.EventHandler(this.label_Version_Click);
+            this.label_Version.DoubleClick += new System.EventHandler(this.label_Version_DoubleClick);
             // 
             // label_sourceFile
             // 

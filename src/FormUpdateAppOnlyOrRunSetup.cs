@@ -188,7 +188,7 @@ namespace AccountSetup
         /// <summary>
         /// Wired to double-click; toggles the hidden source label.
         /// </summary>
-        private void label_Version_Click(object sender, EventArgs e)
+        private void label_Version_DoubleClick(object sender, EventArgs e)
         {
             if (label_sourceFile.Visible == false)
             {
