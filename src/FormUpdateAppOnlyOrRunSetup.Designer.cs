@@ -33,7 +33,7 @@ namespace AccountSetup
             this.checkBox_Install32 = new System.Windows.Forms.CheckBox();
             this.checkBox_Install64 = new System.Windows.Forms.CheckBox();
             this.panel_subject = new System.Windows.Forms.Panel();
-            this.pictureBox2 = new System.Windows.Forms.PictureBox();
+            this.pictureBox_information = new System.Windows.Forms.PictureBox();
             this.panel_64 = new System.Windows.Forms.Panel();
             this.panel_32 = new System.Windows.Forms.Panel();
             this.button_ok = new System.Windows.Forms.Button();
@@ -45,7 +45,7 @@ namespace AccountSetup
             this.checkBox_RunFullSetup = new System.Windows.Forms.CheckBox();
             this.panel_full = new System.Windows.Forms.Panel();
             this.panel_subject.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox_information)).BeginInit();
             this.panel_64.SuspendLayout();
             this.panel_32.SuspendLayout();
             this.panel_okCancel.SuspendLayout();
@@ -92,7 +92,7 @@ namespace AccountSetup
             // 
             // panel_subject
             // 
-            this.panel_subject.Controls.Add(this.pictureBox2);
+            this.panel_subject.Controls.Add(this.pictureBox_information);
             this.panel_subject.Controls.Add(this.label_subject);
             this.panel_subject.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel_subject.Location = new System.Drawing.Point(0, 57);
@@ -100,16 +100,16 @@ namespace AccountSetup
             this.panel_subject.Size = new System.Drawing.Size(601, 66);
             this.panel_subject.TabIndex = 2;
             // 
-            // pictureBox2
+            // pictureBox_information
             // 
-            this.pictureBox2.ErrorImage = null;
-            this.pictureBox2.Image = global::AccountSetup.Properties.Resources.information_160885_960_720;
-            this.pictureBox2.Location = new System.Drawing.Point(24, 15);
-            this.pictureBox2.Name = "pictureBox2";
-            this.pictureBox2.Size = new System.Drawing.Size(20, 20);
-            this.pictureBox2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-            this.pictureBox2.TabIndex = 45;
-            this.pictureBox2.TabStop = false;
+            this.pictureBox_information.ErrorImage = null;
+            this.pictureBox_information.Image = global::AccountSetup.Properties.Resources.information_160885_960_720;
+            this.pictureBox_information.Location = new System.Drawing.Point(24, 15);
+            this.pictureBox_information.Name = "pictureBox_information";
+            this.pictureBox_information.Size = new System.Drawing.Size(20, 20);
+            this.pictureBox_information.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.pictureBox_information.TabIndex = 45;
+            this.pictureBox_information.TabStop = false;
             // 
             // panel_64
             // 
@@ -238,7 +238,7 @@ namespace AccountSetup
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "TelroNex Accounting Setup";
             this.panel_subject.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox_information)).EndInit();
             this.panel_64.ResumeLayout(false);
             this.panel_64.PerformLayout();
             this.panel_32.ResumeLayout(false);
@@ -264,7 +264,7 @@ namespace AccountSetup
         private System.Windows.Forms.Button button_cancel;
         private System.Windows.Forms.Panel panel_okCancel;
         private System.Windows.Forms.PictureBox accounting_header;
-        private System.Windows.Forms.PictureBox pictureBox2;
+        private System.Windows.Forms.PictureBox pictureBox_information;
         private System.Windows.Forms.Label label_Version;
         private System.Windows.Forms.Label label_sourceFile;
         private System.Windows.Forms.CheckBox checkBox_RunFullSetup;
